@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Team
+{
+}
+
+public class Player
+{
+    public Color myColor;
+}

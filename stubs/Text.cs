@@ -1,0 +1,4 @@
+// A plain stand-in for Unity's UI label.
+namespace UnityEngine.UI;
+
+public class Text { public string text; }
