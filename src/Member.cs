@@ -40,7 +40,7 @@ public class Member : MonoBehaviour
     private void FixedUpdate()
     {
         // Speed is capped at 2 units per second, so a 1-unit step takes at least 0.5 s.
-        Vector3 newPos = Vector3.SmoothDamp(rb.position, targetPos, ref velocity, 0.1f, 2, Time.fixedDeltaTime);
+        Vector3 newPos = Vector3.SmoothDamp(rb.position, targetPos, ref velocity, MoveTime, 2, Time.fixedDeltaTime);
         rb.MovePosition(newPos);
     }
 
