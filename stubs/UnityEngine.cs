@@ -12,7 +12,6 @@ public record struct Vector3(float x, float y, float z)
     public static Vector3 zero => default;
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 
-    // Straight at the target at maxSpeed; no smoothing.
     public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 velocity, float smoothTime, float maxSpeed, float deltaTime)
     {
         float dx = target.x - current.x, dz = target.z - current.z, k = maxSpeed * deltaTime / MathF.Sqrt(dx * dx + dz * dz);
@@ -20,7 +19,7 @@ public record struct Vector3(float x, float y, float z)
     }
 }
 
-public class HeaderAttribute(string header) : Attribute { public string header = header; }
+public class HeaderAttribute(string header) : Attribute;
 
 public static class Time { public static float fixedDeltaTime = 0.02f; }
 
