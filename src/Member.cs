@@ -23,6 +23,11 @@ public class Member : MonoBehaviour
         rb = GetComponent<Rigidbody>();
     }
 
+    private void OnDestroy()
+    {
+        AllMembers.Remove(Name);
+    }
+
     public void Init(string name, Team t, Player p)
     {
         Name = name;
